@@ -61,7 +61,10 @@ public class Game
     {
         Time.time += Time.deltaTime;
         foreach (var i in MonoBehaviour.invokes.FindAll(i => i.at <= Time.time))
-            if (MonoBehaviour.invokes.Remove(i)) i.by.gameObject.SendMessage(i.method);
+        {
+            MonoBehaviour.invokes.Remove(i);
+            i.by.gameObject.SendMessage(i.method);
+        }
         Send("Update");
         Send("FixedUpdate");
         Input.changes.Clear();
