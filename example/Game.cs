@@ -21,12 +21,12 @@ public class Game
 
     static T Add<T>() where T : Component, new() => new GameObject().AddComponent<T>();
 
-    static void Send(string method) => Array.ForEach(UnityEngine.Object.scene.ToArray(), o => o.SendMessage(method));
+    static void Send(string method) => Array.ForEach(GameObject.scene.ToArray(), o => o.SendMessage(method));
 
     void Build()
     {
         built = SceneManager.GetActiveScene().buildIndex;
-        UnityEngine.Object.scene.Clear();
+        GameObject.scene.Clear();
         MonoBehaviour.invokes.Clear();
         movement = null;
         Add<GameManager>().sounds = new[] { new Sounds { Name = "Bounce", Sound = new AudioClip { name = "bounce" }, Volume = 0.5f, Pitch = 1 } };

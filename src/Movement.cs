@@ -61,6 +61,7 @@ public class Movement : MonoBehaviour
         if(transform.position.y < -2f)
         {
             transform.position = playerPosition;
+            rb.velocity = new Vector3(0,0,0);
         }
 
         if(Input.GetKeyDown("q") | Input.GetKeyDown("escape") | Input.GetKeyDown ("e"))

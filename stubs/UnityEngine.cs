@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: only the members that src/ and example/ call.
+// Plain stand-in for the Unity engine.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -40,7 +40,7 @@ public class GameTests
     [Theory]
     [InlineData("+q", 0, 0, "^scene 0")]
     [InlineData("hit:Wall", 0, 0, "stage Wall.*\nplay bounce volume 0.5 pitch 1")]
-    [InlineData("40", 9, 0, @"player \(0\.0, 0\.0,")]
+    [InlineData("RightDown 35", 9, 0, @"player \(0\.0, 0\.0,")]
     [InlineData("1", 0, 235, "score 24 ")]
     public void Plays(string line, float x, float z, string expected) => Assert.Matches(expected, Play(line, x, z));
 
